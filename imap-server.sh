@@ -5,7 +5,8 @@
 set -eu
 dir=/tmp/pstconverter-imap
 stop() {
-    [ -f "$dir/run/master.pid" ] && kill "$(cat "$dir/run/master.pid")" 2>/dev/null && sleep 1 || true
+    pid=$(cat "$dir/run/master.pid" 2>/dev/null) && kill "$pid" 2>/dev/null || return 0
+    while kill -0 "$pid" 2>/dev/null; do sleep 0.2; done
 }
 case "${1:-}" in
 start)
