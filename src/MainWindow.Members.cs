@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Aspose.Email.Clients.Imap;
@@ -26,7 +27,7 @@ namespace PSTConverterWizard
         private string strPassword;
         private string strSubTargetFolder;
         // The program's own folder, ending with a folder separator.
-        private string strInstallationPath = AppDomain.CurrentDomain.BaseDirectory;
+        private string strInstallationPath = Path.GetDirectoryName(typeof(MainWindow).Assembly.Location) + Path.DirectorySeparatorChar;
         private bool bBrowse;
         private bool IsLogData = ConfigurationManager.AppSettings["IsLogData"] == "true";
         private bool isSubCreated;

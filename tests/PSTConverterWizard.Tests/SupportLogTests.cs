@@ -7,7 +7,8 @@ namespace PSTConverterWizard.Tests
 {
     public class SupportLogTests : FormTest
     {
-        private static readonly string LogFile = AppDomain.CurrentDomain.BaseDirectory + "eSupportLogging.txt";
+        private static readonly string ProgramFolder = Path.GetDirectoryName(typeof(MainWindow).Assembly.Location);
+        private static readonly string LogFile = Path.Combine(ProgramFolder, "eSupportLogging.txt");
 
         [Fact]
         public void AnExportAppendsItsStartAndResultToTheSupportLog()
@@ -40,7 +41,7 @@ namespace PSTConverterWizard.Tests
         public void WithIsLogDataTheSignInWritesItsProtocolLog()
         {
             // The log's file name is one of the code's hidden strings, used as it is encoded.
-            string protocolLog = AppDomain.CurrentDomain.BaseDirectory + "4a123d0a0d0a331217323b003b452e32132c060c1e2a37494e2e0b2b1b1e";
+            string protocolLog = Path.Combine(ProgramFolder, "4a123d0a0d0a331217323b003b452e32132c060c1e2a37494e2e0b2b1b1e");
             File.Delete(protocolLog);
             Set("IsLogData", true);
             FillSignIn();
