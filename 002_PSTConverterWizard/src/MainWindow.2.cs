@@ -131,8 +131,7 @@ namespace PSTConverterWizard
                     }
                 }
                 catch { }
-                // A false Connect skips the whole block without setting isError, so a refused
-                // connection counts as success unless the login branch runs.
+                // A false Connect is an error too, so a refused connection goes on to the retries.
                 if (imapDummy.Connect(imapHostServer, imapPort) == true)
                 {
                     bool isLogin = false;
@@ -193,6 +192,10 @@ namespace PSTConverterWizard
                     }
                     Boolean istrue = imapDummy.Disconnect();
                 }
+                else
+                {
+                    isError = true;
+                }
             }
             catch (Exception Ex)
             {
@@ -207,6 +210,8 @@ namespace PSTConverterWizard
                         CreateSubTargetFolder(strTargetFolderName);
                         isSubCreated = true;
                     }
+                    // The session that threw is closed before the next attempt opens its own.
+                    imapDummy.Disconnect();
                 }
                 catch { }
             }
@@ -225,7 +230,7 @@ namespace PSTConverterWizard
                     imapPort = 993;
                 }
                 // The error is cleared so this attempt alone decides the result; a Connect that
-                // returns false leaves it cleared and counts as success.
+                // returns false sets it again.
                 isError = false;
                 try
                 {
@@ -268,10 +273,15 @@ namespace PSTConverterWizard
                         }
                         Boolean istrue = imapDummy.Disconnect();
                     }
+                    else
+                    {
+                        isError = true;
+                    }
                 }
                 catch (Exception Ex)
                 {
                     isError = true;
+                    imapDummy.Disconnect();
                 }
             }
             // Only choice 31 gets a third attempt, on a different host. The inner repeat of the
@@ -322,10 +332,15 @@ namespace PSTConverterWizard
                         }
                         Boolean istrue = imapDummy.Disconnect();
                     }
+                    else
+                    {
+                        isError = true;
+                    }
                 }
                 catch (Exception Ex)
                 {
                     isError = true;
+                    imapDummy.Disconnect();
                 }
             }
             // The overall result is that of the last attempt that ran.
@@ -528,6 +543,8 @@ namespace PSTConverterWizard
                             {
                                 DialogResult result = MessageBox.Show(AO.AnotherCall.DecodingString("1d335c4e2b56490a10570919100071650d0f024c071216425843405409580b4405150c1f001b5c070d464a1f5710445c1a035d0d011d12014e1f0d17585d021114161f065755000b15627b1a070954155f0f124506130c061e085e4341170c4f0709170a584613191b04"), ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
+                            if (myclient != null)
+                                myclient.Dispose();
                             // ResetControlsBLL before return re-enables input, so
                             // LastStepConversion is never reached after a failed fallback.
                             ResetControlsBLL();
@@ -573,6 +590,8 @@ namespace PSTConverterWizard
                             {
                                 MessageBox.Show(AO.AnotherCall.DecodingString("1d335c4e2b56490a10570919100071650d0f024c071216425843405409580b4405150c1f001b5c070d464a1f5710445c1a035d0d011d12014e1f0d17585d021114161f065755000b15627b1a070954155f0f124506130c061e085e4341170c4f0709170a584613191b04"), ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
+                            if (myclient != null)
+                                myclient.Dispose();
                             ResetControlsBLL();
                             return;
                         }

@@ -83,10 +83,12 @@ namespace PSTConverterWizard.Tests
             AssertControlsGivenBack();
         }
 
-        [Fact]
-        public void AWrongPasswordEndsInTheServiceFailureMessage()
+        [Theory]
+        [InlineData("10143", "wrong")]
+        [InlineData("1", "secret")]
+        public void AWrongPasswordOrAnUnreachableServerEndsInTheServiceFailureMessage(string port, string password)
         {
-            FillSignIn(password: "wrong");
+            FillSignIn(port: port, password: password);
 
             Assert.Equal(new[] { ServiceFailureMessage }, ClickConvert());
             Assert.Null(Get<System.Threading.Thread>("td"));
