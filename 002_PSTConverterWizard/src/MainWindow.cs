@@ -8,12 +8,16 @@ namespace PSTConverterWizard
     public partial class MainWindow : Form
     {
 		/// <summary>
-		/// Runs on every activation, not once, so each return to the window resets the controls
-		/// from the current combo box selection and discards edits made to the destination text
-		/// box.
+		/// Lays the window out for the combo box selection: on the first activation and on each
+		/// new choice. A return to the window with the same choice keeps the controls and what the
+		/// user entered, and shows no message again.
 		/// </summary>
 		private void MainWindow_Activated(object sender, EventArgs e)
 		{
+			if (sender == this && this.comboBoxOutlookVersion.SelectedIndex == this.numericSelectedOutlookVersion)
+			{
+				return;
+			}
 			this.labelProgress.Text = "Preview";
 			this.labelSelectMailDatabase.Visible = false;
 			this.textBoxSelectPst.Visible = false;
@@ -28,7 +32,7 @@ namespace PSTConverterWizard
 			this.checkBoxSelectiveBackup.Checked = false;
 			this.checkBoxMergingPdf.Visible = false;
 			this.checkNodeOrganization.Visible = false;
-			// The group-operation tab is removed here on every activation; this method never adds
+			// The group-operation tab is removed here on every layout; this method never adds
 			// it back, and it only relabels the tab's caption for indexes 26 to 28.
 			this.tabControlFoldersData.TabPages.Remove(this.tabPgSelectGroupOp);
 			// The selected index drives every branch below; 4, 16, 19, 20 and 23 to 32 get their
@@ -67,7 +71,7 @@ namespace PSTConverterWizard
 				this.openFileDialog1.InitialDirectory = this.textBoxDestinationFolder.Text;
 				this.strFolderNameForCreatingPST = "OutlookConverterPro_";
 				this.openFileDialog1.Filter = "Pst files (*.pst)|*.pst";
-				// The timestamp is built to the minute, so two activations within the same minute
+				// The timestamp is built to the minute, so two layouts within the same minute
 				// propose the same name, for example "05_Mar_2024_14_07".
 				string str = DateTime.Now.ToString("dd_MMM_yyyy_HH_mm");
 				string text = StringTable.Get(11899) + str;
@@ -104,7 +108,7 @@ namespace PSTConverterWizard
 						this.comboBoxGroupSplitSize.Visible = true;
 						this.checkBoxGroupSplitting.Enabled = true;
 						// The split-size box follows the split check box's current state, so it is
-						// enabled only when splitting was already checked before activation.
+						// enabled only when splitting was already checked before the layout.
 						this.comboBoxGroupSplitSize.Enabled = this.checkBoxGroupSplitting.Checked;
 					}
 					else if (selectedIndex == 24)
@@ -316,7 +320,7 @@ namespace PSTConverterWizard
 						this.checkBoxSelectiveBackup.Visible = false;
 						// bBrowse starts false and becomes true only when a source folder is
 						// found, so it tells later code whether strSourceDirectory was set on this
-						// activation.
+						// layout.
 						this.bBrowse = false;
 						this.btnDestinationPath.Visible = false;
 						this.btnSelectPst.Enabled = false;

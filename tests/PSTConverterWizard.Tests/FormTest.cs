@@ -45,6 +45,12 @@ namespace PSTConverterWizard.Tests
             Get<ComboBox>("comboBoxOutlookVersion").SelectedIndex = index;
         }
 
+        /// <summary>Raises the window's Activated event, as a return to the window does.</summary>
+        protected void Reactivate()
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Runs the action, closes each message box it shows and hands back their texts.</summary>
         protected List<string> CloseMessageBoxes(Action action)
         {

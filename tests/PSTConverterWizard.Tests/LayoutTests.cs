@@ -54,6 +54,17 @@ namespace PSTConverterWizard.Tests
         }
 
         [Fact]
+        public void AReturnToTheWindowKeepsTheDestinationTheUserEntered()
+        {
+            Choose(0);
+            Get<TextBox>("textBoxDestinationFolder").Text = "/tmp/chosen";
+
+            Reactivate();
+
+            Assert.Equal("/tmp/chosen", Get<TextBox>("textBoxDestinationFolder").Text);
+        }
+
+        [Fact]
         public void Choice27AsksForATypedSourceWithoutABrowseButton()
         {
             Choose(27);
@@ -75,6 +86,7 @@ namespace PSTConverterWizard.Tests
             try
             {
                 Assert.Equal(new[] { "No OST Mail backup detected" }, CloseMessageBoxes(() => Choose(19)));
+                Assert.Empty(CloseMessageBoxes(Reactivate));
 
                 Directory.CreateDirectory(Path.Combine(outlook, "box.ost"));
                 Choose(0);
