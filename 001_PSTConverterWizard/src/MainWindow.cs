@@ -36,8 +36,15 @@ namespace PSTConverterWizard
                 }
 
                 myFile = new System.IO.StreamWriter(linfo);
-                myFile.WriteLine(strLogDetails);
-                myFile.Close();
+                try
+                {
+                    myFile.WriteLine(strLogDetails);
+                }
+                finally
+                {
+                    // Closed even when the write fails, so the file is not left locked.
+                    myFile.Close();
+                }
             }
             catch
             {
