@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -39,8 +38,7 @@ namespace PSTConverterWizard
 			// own layouts, and every other index falls through to the generic source/destination
 			// layout.
 			this.numericSelectedOutlookVersion = this.comboBoxOutlookVersion.SelectedIndex;
-			bool flag = this.numericSelectedOutlookVersion == 4;
-			if (flag)
+			if (this.numericSelectedOutlookVersion == 4)
 			{
 				this.btbtnPreview.Visible = true;
 				this.textBoxDestinationFolder.Visible = true;
@@ -56,8 +54,7 @@ namespace PSTConverterWizard
 				this.checkBoxGroupSplitting.Visible = true;
 				this.comboBoxGroupSplitSize.Visible = true;
 				this.checkBoxGroupSplitting.Enabled = true;
-				bool flag2 = this.checkBoxGroupSplitting.Checked;
-				if (flag2)
+				if (this.checkBoxGroupSplitting.Checked)
 				{
 					this.comboBoxGroupSplitSize.Enabled = true;
 				}
@@ -73,13 +70,13 @@ namespace PSTConverterWizard
 				this.openFileDialog1.Filter = "Pst files (*.pst)|*.pst";
 				// The timestamp is built to the minute, so two layouts within the same minute
 				// propose the same name, for example "05_Mar_2024_14_07".
-				string str = DateTime.Now.ToString("dd_MMM_yyyy_HH_mm");
-				string text = StringTable.Get(11899) + str;
-				this.openFileDialog1.FileName = text;
+				string dateText = DateTime.Now.ToString("dd_MMM_yyyy_HH_mm");
+				string fileName = StringTable.Get(11899) + dateText;
+				this.openFileDialog1.FileName = fileName;
 				// The proposed path gets the "OutlookConverterPro_" prefix twice: once from this
-				// literal and once inside text if string 11899 carries it, so the file name is the
+				// literal and once inside fileName if string 11899 carries it, so the file name is the
 				// literal, string 11899, the timestamp and ".pst".
-				this.textBoxDestinationFolder.Text = this.textBoxDestinationFolder.Text + "\\Conversion_Reports\\OutlookConverterPro_" + text + ".pst";
+				this.textBoxDestinationFolder.Text = this.textBoxDestinationFolder.Text + "\\Conversion_Reports\\OutlookConverterPro_" + fileName + ".pst";
 				this.buttonBrowsePst.Enabled = true;
 				this.textBox1.Enabled = true;
 				this.label2.Enabled = true;
@@ -97,8 +94,7 @@ namespace PSTConverterWizard
 				// Indexes 23 to 32 share one preview-style layout; the inner chain only changes
 				// captions and the extra options, and the shared settings after it apply to all
 				// ten.
-				bool flag3 = selectedIndex >= 23 && selectedIndex <= 32;
-				if (flag3)
+				if (selectedIndex >= 23 && selectedIndex <= 32)
 				{
 					if (selectedIndex == 23)
 					{
@@ -328,12 +324,9 @@ namespace PSTConverterWizard
 						outlookFolder += "\\Microsoft\\Outlook";
 						// Under the roaming application data folder; the 20 branch below looks
 						// under the local one instead.
-						bool flag4 = !Directory.Exists(outlookFolder);
-						if (flag4)
+						if (!Directory.Exists(outlookFolder))
 						{
-							string text2 = "No OST Mail backup detected";
-							MessageBoxButtons buttons = MessageBoxButtons.OK;
-							DialogResult dialogResult = MessageBox.Show(text2, this.strAppName, buttons, MessageBoxIcon.Exclamation);
+							MessageBox.Show("No OST Mail backup detected", this.strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							// Returning early leaves the controls set so far in place and skips
 							// the folder search, so strSourceDirectory keeps whatever it held
 							// before.
@@ -341,52 +334,35 @@ namespace PSTConverterWizard
 						}
 						this.strFolderNameForCreatingPST = "OutlookConverterPro_";
 						DirectoryInfo directoryInfo = new DirectoryInfo(outlookFolder);
-						string text3 = string.Empty;
-						IEnumerator<DirectoryInfo> enumerator = directoryInfo.EnumerateDirectories().GetEnumerator();
-						try
+						string ostFolder = string.Empty;
+						foreach (DirectoryInfo folder in directoryInfo.EnumerateDirectories())
 						{
-							while (enumerator.MoveNext())
+							// Only directories are enumerated, so a plain ".ost" file is never
+							// matched, and the comparison is case-sensitive and
+							// culture-sensitive; the first match in enumeration order wins.
+							if (folder.Name.EndsWith(".ost"))
 							{
-								DirectoryInfo current = enumerator.Current;
-								// Only directories are enumerated, so a plain ".ost" file is never
-								// matched, and the comparison is case-sensitive and
-								// culture-sensitive; the first match in enumeration order wins.
-								bool flag5 = current.Name.EndsWith(".ost");
-								if (flag5)
-								{
-									text3 = current.FullName;
-									break;
-								}
+								ostFolder = folder.FullName;
+								break;
 							}
 						}
-						finally
-						{
-							if (enumerator != null)
-							{
-								enumerator.Dispose();
-							}
-						}
-						bool flag6 = text3.Length > 0;
-						if (flag6)
+						if (ostFolder.Length > 0)
 						{
 							this.bBrowse = true;
 							// The trailing backslash marks the value as a folder; the source path
 							// is also shown in the destination box.
-							text3 += "\\";
-							this.strSourceDirectory = text3;
+							ostFolder += "\\";
+							this.strSourceDirectory = ostFolder;
 							this.textBoxDestinationFolder.Text = this.strSourceDirectory;
 						}
 						else
 						{
-							string text2 = "No OST Mail backup detected";
-							MessageBoxButtons buttons = MessageBoxButtons.OK;
-							DialogResult dialogResult = MessageBox.Show(text2, this.strAppName, buttons, MessageBoxIcon.Exclamation);
+							MessageBox.Show("No OST Mail backup detected", this.strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						}
 					}
 					else
 					{
-						bool flag7 = selectedIndex == 20;
-						if (flag7)
+						if (selectedIndex == 20)
 						{
 							this.comboBoxOption.Enabled = false;
 							this.checkBoxSelectiveBackup.Visible = false;
@@ -394,10 +370,9 @@ namespace PSTConverterWizard
 							this.btnSelectPst.Enabled = false;
 							string localOutlookFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 							localOutlookFolder += "\\Microsoft\\Outlook";
-							bool flag8 = !Directory.Exists(localOutlookFolder);
 							// When the Outlook folder is missing there is no message, unlike the
 							// 19 branch; bBrowse simply stays false.
-							if (!flag8)
+							if (Directory.Exists(localOutlookFolder))
 							{
 								this.strFolderNameForCreatingPST = "OutlookConverterPro_";
 								localOutlookFolder += "\\";
@@ -415,8 +390,7 @@ namespace PSTConverterWizard
 						{
 							// These indexes disable the source picker and hide selective backup;
 							// 18 is handled apart and only hides the check box.
-							bool flag9 = selectedIndex == 5 || selectedIndex == 12 || selectedIndex == 13 || selectedIndex == 14 || selectedIndex == 17 || selectedIndex == 21 || selectedIndex == 22;
-							if (flag9)
+							if (selectedIndex == 5 || selectedIndex == 12 || selectedIndex == 13 || selectedIndex == 14 || selectedIndex == 17 || selectedIndex == 21 || selectedIndex == 22)
 							{
 								this.btnSelectPst.Enabled = false;
 								this.checkBoxSelectiveBackup.Visible = false;
@@ -426,25 +400,22 @@ namespace PSTConverterWizard
 								this.btnSelectPst.Enabled = true;
 								this.checkBoxSelectiveBackup.Visible = true;
 							}
-							bool flag10 = selectedIndex == 18;
-							if (flag10)
+							if (selectedIndex == 18)
 							{
 								this.checkBoxSelectiveBackup.Visible = false;
 							}
 							// The check box was unchecked at the top of this method, so this
 							// branch is reached only if some handler checks it again while this
 							// method runs.
-							bool @checked = this.checkBoxSelectiveBackup.Checked;
-							if (@checked)
+							if (this.checkBoxSelectiveBackup.Checked)
 							{
 								// This strips the last path segment, for example
 								// "C:\\Mail\\box.pst" gives "C:\\Mail"; with no backslash the
 								// whole value is kept. A null strSourceDirectory throws here.
-								int num = this.strSourceDirectory.ToString().LastIndexOf('\\');
-								bool flag11 = num != -1;
-								if (flag11)
+								int lastSeparator = this.strSourceDirectory.LastIndexOf('\\');
+								if (lastSeparator != -1)
 								{
-									this.textBoxDestinationFolder.Text = this.strSourceDirectory.Substring(0, num);
+									this.textBoxDestinationFolder.Text = this.strSourceDirectory.Substring(0, lastSeparator);
 								}
 								else
 								{
@@ -457,22 +428,20 @@ namespace PSTConverterWizard
 							}
 							else
 							{
-								DateTime now = DateTime.Now;
-								string text4 = now.ToString("dd_MMM_yyyy_HH_mm");
-								bool flag12 = selectedIndex == 21;
-								string text5;
-								if (flag12)
+								string dateText = DateTime.Now.ToString("dd_MMM_yyyy_HH_mm");
+								string destination;
+								if (selectedIndex == 21)
 								{
 									// Only index 21 gets a trailing separator, for example
 									// "...\\OutlookConverterPro_05_Mar_2024_14_07\\", marking a
 									// folder target rather than a file-name stem.
-									text5 = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Conversion_Reports\\OutlookConverterPro_" + text4 + "\\";
+									destination = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Conversion_Reports\\OutlookConverterPro_" + dateText + "\\";
 								}
 								else
 								{
-									text5 = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Conversion_Reports\\OutlookConverterPro_" + text4;
+									destination = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Conversion_Reports\\OutlookConverterPro_" + dateText;
 								}
-								this.textBoxDestinationFolder.Text = text5;
+								this.textBoxDestinationFolder.Text = destination;
 								// The empty folder name appears to mean the dated name in the path
 								// is used as is; every other branch sets the
 								// "OutlookConverterPro_" prefix.
