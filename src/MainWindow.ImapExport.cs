@@ -26,7 +26,7 @@ namespace PSTConverterWizard
         /// </summary>
         private bool CreateSubFolder()
         {
-            Imap imapDummy = null;
+            Imap imap = null;
             bool isError = false;
             // Whitespace-only input counts as empty here, but the untrimmed text is what is later
             // sent to the server.
@@ -60,20 +60,20 @@ namespace PSTConverterWizard
             try
             {
                 PrepareConnection(-1);
-                string isAllG = string.Empty;
+                string strDomainSuffix = string.Empty;
                 // Non-short-circuit | is used; both operands are plain comparisons, so the result
                 // matches ||.
                 if (intSelectedChoice == 23 | intSelectedChoice == 29)
                 {
-                    // isAllG is a domain suffix appended to the login when the entered address
-                    // does not already contain it.
-                    isAllG = "@aol.com";
+                    // strDomainSuffix is appended to the login when the entered address does not
+                    // already contain it.
+                    strDomainSuffix = "@aol.com";
                     imapHostServer = AO.AnotherCall.DecodingString("47000f2f181e111c");
                     imapPort = 993;
                 }
                 else if (intSelectedChoice == 25)
                 {
-                    isAllG = "@ymail.com";
+                    strDomainSuffix = "@ymail.com";
                     imapHostServer = AO.AnotherCall.DecodingString("47000f3b15151109070817");
                     imapPort = 993;
                 }
@@ -81,13 +81,13 @@ namespace PSTConverterWizard
                 {
                     // An empty suffix makes the Contains check below always true, so the login is
                     // sent exactly as entered.
-                    isAllG = "";
+                    strDomainSuffix = "";
                     imapHostServer = AO.AnotherCall.DecodingString("33160f2f1516050f00");
                     imapPort = 993;
                 }
                 else if (intSelectedChoice == 31)
                 {
-                    isAllG = "";
+                    strDomainSuffix = "";
                     imapHostServer = AO.AnotherCall.DecodingString("5206160f2b15110207");
                     imapPort = 993;
                 }
@@ -106,7 +106,7 @@ namespace PSTConverterWizard
                         ResetControlsBLL();
                         return false;
                     }
-                    isAllG = "";
+                    strDomainSuffix = "";
                     imapHostServer = tbImapServer.Text;
                     // The TryParse result is ignored; text that does not parse sets imapPort to 0
                     // and Connect then goes to port 0.
@@ -117,47 +117,47 @@ namespace PSTConverterWizard
                 // strLoginName may gain the suffix below and is written back to strEmailAddress
                 // only when the whole attempt succeeds.
                 string strLoginName = strEmailAddress;
-                imapDummy = new Imap();
+                imap = new Imap();
                 // Logging setup is best effort; an empty catch keeps a logging failure from
                 // blocking the sign-in.
                 try
                 {
                     if (IsLogData == true)
                     {
-                        imapDummy.Log.Enabled = true;
-                        imapDummy.Log.Filename = strInstallationPath + AO.AnotherCall.DecodingString("4a123d0a0d0a331217323b003b452e32132c060c1e2a37494e2e0b2b1b1e");
+                        imap.Log.Enabled = true;
+                        imap.Log.Filename = strInstallationPath + AO.AnotherCall.DecodingString("4a123d0a0d0a331217323b003b452e32132c060c1e2a37494e2e0b2b1b1e");
                         // 5 * 1048576 = 5,242,880 bytes.
-                        imapDummy.Log.MaxSize = (5 * 1048576); //5MB maximum log file
+                        imap.Log.MaxSize = (5 * 1048576); //5MB maximum log file
                     }
                 }
                 catch { }
                 // A false Connect is an error too, so a refused connection goes on to the retries.
-                if (imapDummy.Connect(imapHostServer, imapPort) == true)
+                if (imap.Connect(imapHostServer, imapPort) == true)
                 {
                     bool isLogin = false;
                     // The address is lowercased and trimmed only for the test, while the login
                     // sends strLoginName unchanged. An address that already holds the suffix is
                     // therefore not suffixed twice.
-                    if (strEmailAddress.ToLower().Trim().Contains(isAllG))
-                        isLogin = imapDummy.Login(strLoginName, strPassword);
+                    if (strEmailAddress.ToLower().Trim().Contains(strDomainSuffix))
+                        isLogin = imap.Login(strLoginName, strPassword);
                     else
                     {
-                        isLogin = imapDummy.Login(strLoginName + isAllG, strPassword);
-                        strLoginName = strLoginName + isAllG;
+                        isLogin = imap.Login(strLoginName + strDomainSuffix, strPassword);
+                        strLoginName = strLoginName + strDomainSuffix;
                     }
                     if (isLogin == true)
                     {
                         // The SelectFolder result is not checked, so a failed select does not stop
                         // the folder lookup.
-                        imapDummy.SelectFolder(AO.AnotherCall.DecodingString("4917050111773c03"));
+                        imap.SelectFolder(AO.AnotherCall.DecodingString("4917050111773c03"));
                         // DownloadFolders with the target name as a filter returns no entries when
                         // the folder is absent. Only then is a create tried, so an existing folder
                         // is reused as-is.
-                        FolderCollection folders = imapDummy.DownloadFolders(false, null, strTargetFolderName);
+                        FolderCollection folders = imap.DownloadFolders(false, null, strTargetFolderName);
                         if (folders.Count == 0)
                         {
-                            bool x1 = imapDummy.CreateFolder(strTargetFolderName);
-                            if (x1 != true)
+                            bool isCreated = imap.CreateFolder(strTargetFolderName);
+                            if (isCreated != true)
                             {
                                 isError = true;
                             }
@@ -167,8 +167,8 @@ namespace PSTConverterWizard
                                 // prefix, and the prefixed name becomes the one stored for the
                                 // sub-folder.
                                 strTargetFolderName = AO.AnotherCall.DecodingString("4d01081e020215174e") + strTargetFolderName;
-                                bool x2 = imapDummy.CreateFolder(strTargetFolderName);
-                                if (x2 == true)
+                                bool isPrefixedCreated = imap.CreateFolder(strTargetFolderName);
+                                if (isPrefixedCreated == true)
                                 {
                                     isError = false;
                                     // CreateSubTargetFolder and isSubCreated run only after the
@@ -190,7 +190,7 @@ namespace PSTConverterWizard
                     {
                         isError = true;
                     }
-                    imapDummy.Disconnect();
+                    imap.Disconnect();
                 }
                 else
                 {
@@ -203,15 +203,15 @@ namespace PSTConverterWizard
                 try
                 {
                     strTargetFolderName = AO.AnotherCall.DecodingString("4d01081e020215174e") + strTargetFolderName;
-                    bool x2 = imapDummy.CreateFolder(strTargetFolderName);
-                    if (x2 == true)
+                    bool isPrefixedCreated = imap.CreateFolder(strTargetFolderName);
+                    if (isPrefixedCreated == true)
                     {
                         isError = false;
                         CreateSubTargetFolder(strTargetFolderName);
                         isSubCreated = true;
                     }
                     // The session that threw is closed before the next attempt opens its own.
-                    imapDummy.Disconnect();
+                    imap.Disconnect();
                 }
                 catch { }
             }
@@ -236,29 +236,29 @@ namespace PSTConverterWizard
                 {
                     strTargetFolderName = txtTargetFolder.Text;
                     // A new client is made without the log settings of the first one.
-                    imapDummy = new Imap();
-                    if (imapDummy.Connect(imapHostServer, imapPort) == true)
+                    imap = new Imap();
+                    if (imap.Connect(imapHostServer, imapPort) == true)
                     {
                         bool isLogin = false;
                         // strEmailAddress is the raw entered text unless the first attempt
                         // succeeded, so the domain suffix is not applied on this retry.
-                        isLogin = imapDummy.Login(strEmailAddress, strPassword);
+                        isLogin = imap.Login(strEmailAddress, strPassword);
                         if (isLogin == true)
                         {
-                            imapDummy.SelectFolder(AO.AnotherCall.DecodingString("4917050111773c03"));
-                            FolderCollection folders = imapDummy.DownloadFolders(false, null, strTargetFolderName);
+                            imap.SelectFolder(AO.AnotherCall.DecodingString("4917050111773c03"));
+                            FolderCollection folders = imap.DownloadFolders(false, null, strTargetFolderName);
                             if (folders.Count == 0)
                             {
-                                bool x1 = imapDummy.CreateFolder(strTargetFolderName);
-                                if (x1 != true)
+                                bool isCreated = imap.CreateFolder(strTargetFolderName);
+                                if (isCreated != true)
                                 {
                                     isError = true;
                                 }
                                 if (isError == true)
                                 {
                                     strTargetFolderName = AO.AnotherCall.DecodingString("4d01081e020215174e") + strTargetFolderName;
-                                    bool x2 = imapDummy.CreateFolder(strTargetFolderName);
-                                    if (x2 == true)
+                                    bool isPrefixedCreated = imap.CreateFolder(strTargetFolderName);
+                                    if (isPrefixedCreated == true)
                                     {
                                         isError = false;
                                         CreateSubTargetFolder(strTargetFolderName);
@@ -271,7 +271,7 @@ namespace PSTConverterWizard
                         {
                             isError = true;
                         }
-                        imapDummy.Disconnect();
+                        imap.Disconnect();
                     }
                     else
                     {
@@ -281,7 +281,7 @@ namespace PSTConverterWizard
                 catch (Exception)
                 {
                     isError = true;
-                    imapDummy.Disconnect();
+                    imap.Disconnect();
                 }
             }
             // Only choice 31 gets a third attempt, on a different host. The inner repeat of the
@@ -297,27 +297,27 @@ namespace PSTConverterWizard
                 try
                 {
                     strTargetFolderName = txtTargetFolder.Text;
-                    imapDummy = new Imap();
-                    if (imapDummy.Connect(imapHostServer, imapPort) == true)
+                    imap = new Imap();
+                    if (imap.Connect(imapHostServer, imapPort) == true)
                     {
                         bool isLogin = false;
-                        isLogin = imapDummy.Login(strEmailAddress, strPassword);
+                        isLogin = imap.Login(strEmailAddress, strPassword);
                         if (isLogin == true)
                         {
-                            imapDummy.SelectFolder(AO.AnotherCall.DecodingString("4917050111773c03"));
-                            FolderCollection folders = imapDummy.DownloadFolders(false, null, strTargetFolderName);
+                            imap.SelectFolder(AO.AnotherCall.DecodingString("4917050111773c03"));
+                            FolderCollection folders = imap.DownloadFolders(false, null, strTargetFolderName);
                             if (folders.Count == 0)
                             {
-                                bool x1 = imapDummy.CreateFolder(strTargetFolderName);
-                                if (x1 != true)
+                                bool isCreated = imap.CreateFolder(strTargetFolderName);
+                                if (isCreated != true)
                                 {
                                     isError = true;
                                 }
                                 if (isError == true)
                                 {
                                     strTargetFolderName = AO.AnotherCall.DecodingString("4d01081e020215174e") + strTargetFolderName;
-                                    bool x2 = imapDummy.CreateFolder(strTargetFolderName);
-                                    if (x2 == true)
+                                    bool isPrefixedCreated = imap.CreateFolder(strTargetFolderName);
+                                    if (isPrefixedCreated == true)
                                     {
                                         isError = false;
                                         CreateSubTargetFolder(strTargetFolderName);
@@ -330,7 +330,7 @@ namespace PSTConverterWizard
                         {
                             isError = true;
                         }
-                        imapDummy.Disconnect();
+                        imap.Disconnect();
                     }
                     else
                     {
@@ -340,7 +340,7 @@ namespace PSTConverterWizard
                 catch (Exception)
                 {
                     isError = true;
-                    imapDummy.Disconnect();
+                    imap.Disconnect();
                 }
             }
             // The overall result is that of the last attempt that ran.
@@ -399,28 +399,28 @@ namespace PSTConverterWizard
                 {
                     //Authenticate Imap Credentials
                     PrepareConnection(-1);
-                    string isAllG = string.Empty;
+                    string strDomainSuffix = string.Empty;
                     if (intSelectedChoice == 23 | intSelectedChoice == 29)
                     {
-                        isAllG = "@aol.com";
+                        strDomainSuffix = "@aol.com";
                         imapHostServer = AO.AnotherCall.DecodingString("47000f2f181e111c");
                         imapPort = 993;
                     }
                     else if (intSelectedChoice == 25)
                     {
-                        isAllG = "@ymail.com";
+                        strDomainSuffix = "@ymail.com";
                         imapHostServer = AO.AnotherCall.DecodingString("47000f3b15151109070817");
                         imapPort = 993;
                     }
                     else if (intSelectedChoice == 30)
                     {
-                        isAllG = "";
+                        strDomainSuffix = "";
                         imapHostServer = AO.AnotherCall.DecodingString("33160f2f1516050f00");
                         imapPort = 993;
                     }
                     else if (intSelectedChoice == 31)
                     {
-                        isAllG = "";
+                        strDomainSuffix = "";
                         imapHostServer = AO.AnotherCall.DecodingString("5206160f2b15110207");
                         imapPort = 993;
                     }
@@ -437,7 +437,7 @@ namespace PSTConverterWizard
                             ResetControlsBLL();
                             return;
                         }
-                        isAllG = "";
+                        strDomainSuffix = "";
                         imapHostServer = tbImapServer.Text;
                         int.TryParse(tbImapPort.Text, out imapPort);
                     }
@@ -447,12 +447,12 @@ namespace PSTConverterWizard
                     // The ImapClient constructor receives the login directly. Any auth failure
                     // then surfaces as an exception from a later call and is handled in the catch
                     // below.
-                    if (strEmailAddress.ToLower().Trim().Contains(isAllG))
+                    if (strEmailAddress.ToLower().Trim().Contains(strDomainSuffix))
                         myclient = new ImapClient(imapHostServer, imapPort, strLoginName, strPassword);
                     else
                     {
-                        myclient = new ImapClient(imapHostServer, imapPort, strLoginName + isAllG, strPassword);
-                        strLoginName = strLoginName + isAllG;
+                        myclient = new ImapClient(imapHostServer, imapPort, strLoginName + strDomainSuffix, strPassword);
+                        strLoginName = strLoginName + strDomainSuffix;
                     }
                     // Timeouts are in milliseconds: 40000 ms = 40 s for the first try, and 15000
                     // ms = 15 s on the fallbacks.
