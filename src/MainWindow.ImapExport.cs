@@ -47,7 +47,7 @@ namespace PSTConverterWizard
                     strError = AO.AnotherCall.DecodingString("00312037223043135c1302421b4e51040c5c1c173063435f015618580f1f15733c55034518565d3c5d001858180c18661f0c47151d631d411e481d201202465119434f005e1d1d0c621310635558016f76045c5f4c440101661b4e1c135e650e170c5d5444015412001e0d745c0d501119531407015503495e1050035e1f0d1c540a4f4840650b03120728123c"); 
                 else if (intSelectedChoice == 32)
                     strError = AO.AnotherCall.DecodingString("5f615636704c500e30415350425a4213553d500b6154415e1b594c034d4174145d4053414117523154505b4415100d2c6544067a13521766145550485e4013715b090f3707065a730f144012285f5b110c45195600550204690f05344554050d1054054553535b5c5342081071575f4c126124535918595605034d005354345b1b050c72594d575b0343087b52515f1c350f13362039580603363d3243125038265b3940421d4251175b1c344116324713005840234c415a144252565212642d4c5417071c13381910495d03365e09574b5b3a3e241755446544364146561956014158435c16542634504e360435335615270c070e1d2e0a535b411455004b1F0d1c170b250b2d5e1f401414311f2b394d1d12142a395a4008520e65502b1a7f2c5b1f070a0b44460c2e1b1c261a3a464030505f166170750955550457170434123c5158010d651f09545F1c175409531c290d4154541f1e1d607c0843530b745043780042450f345F1118121a5c4720541c113a5a405c15162d10467e586a1f6d24600f05");
-                MessageBox.Show(strError, ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strError, strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // ResetControlsBLL runs before every early false return, so the caller gets its
                 // controls back whenever validation stops the flow.
                 ResetControlsBLL();
@@ -102,7 +102,7 @@ namespace PSTConverterWizard
                             strError = AO.AnotherCall.DecodingString("313e3f39070a13282952574066511255584342154b5c58501516451456175b085b565f145e4f61594215411f195f17270f091702124e14574a3160370f025011145a4d501257424b5c0d574415");
                         else
                             strError = AO.AnotherCall.DecodingString("36383f3a3a58001118555c5c6506040075044b141e485043070b575352581512165a5553465c085c17151242060d5c5e6d10521358445d134b500045495508081f065d720a411b5f5807731405453218075c044206");
-                        MessageBox.Show(strError, ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(strError, strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         ResetControlsBLL();
                         return false;
                     }
@@ -390,7 +390,7 @@ namespace PSTConverterWizard
                         strError = AO.AnotherCall.DecodingString("00312037223043135c1302421b4e51040c5c1c173063435f015618580f1f15733c55034518565d3c5d001858180c18661f0c47151d631d411e481d201202465119434f005e1d1d0c621310635558016f76045c5f4c440101661b4e1c135e650e170c5d5444015412001e0d745c0d501119531407015503495e1050035e1f0d1c540a4f480f612a090a47166253175633595b00205f");
                     else if (intSelectedChoice == 32)
                         strError = AO.AnotherCall.DecodingString("5f615636704c500e30415350425a4213553d500b6154415e1b594c034d4174145d4053414117523154505b4415100d2c6544067a13521766145550485e4013715b090f3707065a730f144012285f5b110c45195600550204690f05344554050d1054054553535b5c5342081071575f4c126124535918595605034d005354345b1b050c72594d575b0343087b52515f1c350f13362039580603363d3243125038265b3940421d4251175b1c344116324713005840234c415a144252565212642d4c5417071c13381910495d03365e09574b5b3a3e241755446544364146561956014158435c16542634504e360435335615270c070e1d2e0a535b411455004b1F0d1c170b250b2d5e1f401414311f2b394d1d12142a395a4008520e65502b1a7f2c5b1f070a0b44460c2e1b1c261a3a464030505f166170750955550457170434123c5158010d651f09545F1c175409531c290d4154541f1e1d607c0843530b745043780042450f345F1118121a5c4720541c113a5a405c15162d10467e586a1f6d24600f05"); 
-                    MessageBox.Show(strError, ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(strError, strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     ResetControlsBLL();
                     return;
                 }
@@ -433,7 +433,7 @@ namespace PSTConverterWizard
                                 strError = AO.AnotherCall.DecodingString("313e3f39070a13282952574066511255584342154b5c58501516451456175b085b565f145e4f61594215411f195f17270f091702124e14574a3160370f025011145a4d501257424b5c0d574415");
                             else
                                 strError = AO.AnotherCall.DecodingString("36383f3a3a58001118555c5c6506040075044b141e485043070b575352581512165a5553465c085c17151242060d5c5e6d10521358445d134b500045495508081f065d720a411b5f5807731405453218075c044206");
-                            MessageBox.Show(strError, ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(strError, strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             ResetControlsBLL();
                             return;
                         }
@@ -533,15 +533,15 @@ namespace PSTConverterWizard
                         {
                             if (intSelectedChoice == 23 | intSelectedChoice == 29)
                             {
-                                MessageBox.Show(AO.AnotherCall.DecodingString("170f191d52041000091e1519024b585e5f4908081b020d14061d1604484c5e5953004d071c18145503431c4d5a565318024f161c5352475c45151d4b555e010318462f18070d3f2430"), ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(AO.AnotherCall.DecodingString("170f191d52041000091e1519024b585e5f4908081b020d14061d1604484c5e5953004d071c18145503431c4d5a565318024f161c5352475c45151d4b555e010318462f18070d3f2430"), strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             else if (intSelectedChoice == 25)
                             {
-                                MessageBox.Show(AO.AnotherCall.DecodingString("5d605c5c460f5c15575244150910100e104b44480e151d53080d450b160007115c1b095842585f5b130c1c5b1d5a115c4d5e161c4b4c1540561c420b5a4b50560f1a2d05105519575409541d4845111b410547004b160b017a1f301c244f13490b07461500591e5e4753060742155c0314"), ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(AO.AnotherCall.DecodingString("5d605c5c460f5c15575244150910100e104b44480e151d53080d450b160007115c1b095842585f5b130c1c5b1d5a115c4d5e161c4b4c1540561c420b5a4b50560f1a2d05105519575409541d4845111b410547004b160b017a1f301c244f13490b07461500591e5e4753060742155c0314"), strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             else if (intSelectedChoice == 30 | intSelectedChoice == 31 | intSelectedChoice == 32)
                             {
-                                MessageBox.Show(AO.AnotherCall.DecodingString("1d335c4e2b56490a10570919100071650d0f024c071216425843405409580b4405150c1f001b5c070d464a1f5710445c1a035d0d011d12014e1f0d17585d021114161f065755000b15627b1a070954155f0f124506130c061e085e4341170c4f0709170a584613191b04"), ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(AO.AnotherCall.DecodingString("1d335c4e2b56490a10570919100071650d0f024c071216425843405409580b4405150c1f001b5c070d464a1f5710445c1a035d0d011d12014e1f0d17585d021114161f065755000b15627b1a070954155f0f124506130c061e085e4341170c4f0709170a584613191b04"), strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             if (myclient != null)
                                 myclient.Dispose();
@@ -580,15 +580,15 @@ namespace PSTConverterWizard
                         {
                             if (intSelectedChoice == 23 | intSelectedChoice == 29)
                             {
-                                MessageBox.Show(AO.AnotherCall.DecodingString("170f191d52041000091e1519024b585e5f4908081b020d14061d1604484c5e5953004d071c18145503431c4d5a565318024f161c5352475c45151d4b555e010318462f18070d3f2430"), ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(AO.AnotherCall.DecodingString("170f191d52041000091e1519024b585e5f4908081b020d14061d1604484c5e5953004d071c18145503431c4d5a565318024f161c5352475c45151d4b555e010318462f18070d3f2430"), strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             else if (intSelectedChoice == 25)
                             {
-                                MessageBox.Show(AO.AnotherCall.DecodingString("5d605c5c460f5c15575244150910100e104b44480e151d53080d450b160007115c1b095842585f5b130c1c5b1d5a115c4d5e161c4b4c1540561c420b5a4b50560f1a2d05105519575409541d4845111b410547004b160b017a1f301c244f13490b07461500591e5e4753060742155c0314"), ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(AO.AnotherCall.DecodingString("5d605c5c460f5c15575244150910100e104b44480e151d53080d450b160007115c1b095842585f5b130c1c5b1d5a115c4d5e161c4b4c1540561c420b5a4b50560f1a2d05105519575409541d4845111b410547004b160b017a1f301c244f13490b07461500591e5e4753060742155c0314"), strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             else if (intSelectedChoice == 30 | intSelectedChoice == 31 | intSelectedChoice == 32)
                             {
-                                MessageBox.Show(AO.AnotherCall.DecodingString("1d335c4e2b56490a10570919100071650d0f024c071216425843405409580b4405150c1f001b5c070d464a1f5710445c1a035d0d011d12014e1f0d17585d021114161f065755000b15627b1a070954155f0f124506130c061e085e4341170c4f0709170a584613191b04"), ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(AO.AnotherCall.DecodingString("1d335c4e2b56490a10570919100071650d0f024c071216425843405409580b4405150c1f001b5c070d464a1f5710445c1a035d0d011d12014e1f0d17585d021114161f065755000b15627b1a070954155f0f124506130c061e085e4341170c4f0709170a584613191b04"), strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             if (myclient != null)
                                 myclient.Dispose();
@@ -607,7 +607,7 @@ namespace PSTConverterWizard
                 // This is the catch-all for anything outside the per-attempt handlers. It shows a
                 // generic message and resets the controls without starting the conversion.
                 String strError = AO.AnotherCall.DecodingString("1010050311004e4918140403121d1e444b5945495e59424d4d430e15445d1a0d4d5e55504d5403580e4e5f115e4c4313325e1b1b1f5e0d4f0f434206145f114b46451640475416024b47545e130b4314615609");
-                MessageBox.Show(strError, ResultFileName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strError, strAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 ResetControlsBLL();
             }
         }

@@ -13,7 +13,7 @@ namespace PSTConverterWizard
 		/// </summary>
 		private void MainWindow_Activated(object sender, EventArgs e)
 		{
-			if (sender == this && this.comboBoxOutlookVersion.SelectedIndex == this.numericSelectedOutlookVersion)
+			if (sender == this && this.comboBoxOutlookVersion.SelectedIndex == this.intSelectedChoice)
 			{
 				return;
 			}
@@ -37,8 +37,8 @@ namespace PSTConverterWizard
 			// The selected index drives every branch below; 4, 16, 19, 20 and 23 to 32 get their
 			// own layouts, and every other index falls through to the generic source/destination
 			// layout.
-			this.numericSelectedOutlookVersion = this.comboBoxOutlookVersion.SelectedIndex;
-			if (this.numericSelectedOutlookVersion == 4)
+			this.intSelectedChoice = this.comboBoxOutlookVersion.SelectedIndex;
+			if (this.intSelectedChoice == 4)
 			{
 				this.btbtnPreview.Visible = true;
 				this.textBoxDestinationFolder.Visible = true;
@@ -90,7 +90,7 @@ namespace PSTConverterWizard
 				this.buttonBrowsePst.Enabled = false;
 				this.textBox1.Enabled = false;
 				this.label2.Enabled = false;
-				int selectedIndex = this.numericSelectedOutlookVersion;
+				int selectedIndex = this.intSelectedChoice;
 				// Indexes 23 to 32 share one preview-style layout; the inner chain only changes
 				// captions and the extra options, and the shared settings after it apply to all
 				// ten.

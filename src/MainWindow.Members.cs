@@ -13,15 +13,13 @@ namespace PSTConverterWizard
     {
         private delegate void ConvertInvoker();
 
-        private int numericSelectedOutlookVersion;
-        // The conversion reads the choice under this name: it is the combo box's index.
-        private int intSelectedChoice { get { return numericSelectedOutlookVersion; } }
+        // The combo box's index: the conversion type that the window is laid out for.
+        private int intSelectedChoice;
         private int intConversionMode;
         private int imapPort;
         private string strFolderNameForCreatingPST;
         private string strSourceDirectory;
         private string strAppName;
-        private string ResultFileName;
         private string imapHostServer;
         private string strEmailAddress;
         private string strPassword;
@@ -36,7 +34,7 @@ namespace PSTConverterWizard
         public MainWindow()
         {
             InitializeComponent();
-            strAppName = ResultFileName = Text;
+            strAppName = Text;
         }
 
         private void btnConvert_Click(object sender, EventArgs e)
