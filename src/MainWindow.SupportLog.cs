@@ -14,28 +14,28 @@ namespace PSTConverterWizard
             {
 
                 System.IO.StreamWriter myFile;
-                System.IO.FileStream linfo = null;
+                System.IO.FileStream logStream = null;
 
-                System.IO.FileInfo lusr;
+                System.IO.FileInfo logFileInfo;
 
 
                 // The path is joined by plain concatenation, so strInstallationPath must already
                 // end with a folder separator.
                 String Logfile = strInstallationPath + "eSupportLogging.txt";
-                lusr = new System.IO.FileInfo(Logfile);
+                logFileInfo = new System.IO.FileInfo(Logfile);
 
                 // A missing file is created empty; an existing one opens at its end so earlier
                 // lines are kept.
-                if (!lusr.Exists)
+                if (!logFileInfo.Exists)
                 {
-                    linfo = lusr.Create();
+                    logStream = logFileInfo.Create();
                 }
                 else
                 {
-                    linfo = new System.IO.FileStream(Logfile, System.IO.FileMode.Append);
+                    logStream = new System.IO.FileStream(Logfile, System.IO.FileMode.Append);
                 }
 
-                myFile = new System.IO.StreamWriter(linfo);
+                myFile = new System.IO.StreamWriter(logStream);
                 try
                 {
                     myFile.WriteLine(strLogDetails);
